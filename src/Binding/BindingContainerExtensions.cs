@@ -10,8 +10,8 @@ namespace Binding
     public static class BindingContainerExtensions
     {
         /// <summary>
-        /// On Load a postback restores the DataContext from view state and writes the posted values into it;
-        /// then the container is data-bound and its DataContext saved.
+        /// On Load a postback restores the DataContext from view state, writes the posted values into it and
+        /// runs the clicked command; then the container is data-bound and its DataContext saved.
         /// </summary>
         public static void RegisterForBinding(this IBindingContainer container)
         {
